@@ -2,6 +2,8 @@ using Xunit;
 
 // Each test plays the native caller: zeroed blocks, native strings, and pointers to them.
 public unsafe class Module1Tests {
+    private delegate void AddParameters(BRAVATEC.CLogiV3Parameters* parameters);
+
     private static readonly string ApiFolder = System.AppContext.BaseDirectory;
 
     private static T* Block<T>() where T : unmanaged {
@@ -20,9 +22,9 @@ public unsafe class Module1Tests {
         return logi;
     }
 
-    private static void Call(BRAVATEC.CLogiV3* logi, string methodName, System.Action<System.IntPtr> addParameters) {
+    private static void Call(BRAVATEC.CLogiV3* logi, string methodName, AddParameters addParameters) {
         BRAVATEC.CLogiV3Parameters* parameters = Block<BRAVATEC.CLogiV3Parameters>();
-        addParameters((System.IntPtr)parameters);
+        addParameters(parameters);
         Module1.CallMethod((BRAVATEC.CLogiV3Base*)logi, Text(methodName), parameters);
     }
 
@@ -35,7 +37,7 @@ public unsafe class Module1Tests {
         BRAVATEC.CLogiV3* logi = Module1.InitializeLogiV3(Block<BRAVATEC.CLogiV3>());
         Assert.False(Module1.LoadLogiV3(logi, Text(System.IO.Path.Combine(ApiFolder, "no-api"))));
         Assert.True(Module1.LoadLogiV3(logi, Text(ApiFolder)));
-        Call(logi, "Add", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, 1));
+        Call(logi, "Add", p => Module1.AddParameter(p, 1));
         Assert.Equal(1, Module1.InvokeIntMethod(&logi->wrapper->maps, Text("Count")));
 
         Assert.True(Module1.LoadLogiV3(logi, Text(ApiFolder)));
@@ -49,13 +51,13 @@ public unsafe class Module1Tests {
         dq* guids = Block<dq>();
         guids->items = Text(id.ToString());
         guids->count = 1u;
-        Call(logi, "Add", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, Text("a")));
-        Call(logi, "Add", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, 2));
-        Call(logi, "Add", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, 0.5));
-        Call(logi, "Add", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, true));
-        Call(logi, "AddRange", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, guids));
-        Call(logi, "RemoveAll", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, (System.Predicate<object>)(item => item is double)));
-        Call(logi, "AddFrom", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, (BRAVATEC.CLogiV3Base*)logi));
+        Call(logi, "Add", p => Module1.AddParameter(p, Text("a")));
+        Call(logi, "Add", p => Module1.AddParameter(p, 2));
+        Call(logi, "Add", p => Module1.AddParameter(p, 0.5));
+        Call(logi, "Add", p => Module1.AddParameter(p, true));
+        Call(logi, "AddRange", p => Module1.AddParameter(p, guids));
+        Call(logi, "RemoveAll", p => Module1.AddParameter(p, (System.Predicate<object>)(item => item is double)));
+        Call(logi, "AddFrom", p => Module1.AddParameter(p, (BRAVATEC.CLogiV3Base*)logi));
         Assert.Equal($"a,2,True,{id},a,2,True,{id}", Module1.InvokeMethod(&logi->wrapper->maps, Text("Join")));
 
         BRAVATEC.CLogiV3Parameters* parameters = Block<BRAVATEC.CLogiV3Parameters>();
@@ -70,7 +72,7 @@ public unsafe class Module1Tests {
     [Fact]
     public void InvokeMethods_CallParameterlessMethodsAndGiveNothingWhereNoneFits() {
         BRAVATEC.CLogiV3* logi = Load();
-        Call(logi, "Add", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, Text("x")));
+        Call(logi, "Add", p => Module1.AddParameter(p, Text("x")));
         Assert.Equal(1, Module1.InvokeIntMethod(&logi->wrapper->maps, Text("Count")));
         Assert.Equal("x", Module1.InvokeMethod(&logi->wrapper->maps, Text("Join")));
         Assert.Null(Module1.InvokeMethod(&logi->wrapper->maps, Text("Add")));
@@ -125,7 +127,7 @@ public unsafe class Module1Tests {
         BRAVATEC.CLogiV3* logi = Load();
         System.Reflection.PropertyInfo name = Wrapped(logi).GetType().GetProperty("Name");
         Assert.Equal("", Module1.GetPropertyText(Wrapped(logi), name));
-        Call(logi, "set_Name", p => Module1.AddParameter((BRAVATEC.CLogiV3Parameters*)p, Text("first")));
+        Call(logi, "set_Name", p => Module1.AddParameter(p, Text("first")));
         Assert.Equal("first", Module1.GetPropertyText(Wrapped(logi), name));
     }
 
