@@ -38,7 +38,7 @@ internal static unsafe class Program {
         Call(logi, "Add", "7", p => Module1.AddParameter(p, 7));
         Call(logi, "Add", "0.5", p => Module1.AddParameter(p, 0.5));
         Call(logi, "Add", "true", p => Module1.AddParameter(p, true));
-        dq* guids = Block<dq>();
+        CBravatecStringList* guids = Block<CBravatecStringList>();
         guids->items = Text(System.Guid.NewGuid().ToString());
         guids->count = 1u;
         Call(logi, "AddRange", "one GUID", p => Module1.AddParameter(p, guids));
@@ -57,7 +57,7 @@ internal static unsafe class Program {
         Module1.AddPropertyCheck(checker, Text("Name"), Text("String"));
         System.Collections.Generic.Dictionary<string, string> checks = (System.Collections.Generic.Dictionary<string, string>)checker->propertyChecks.handle.Target;
         System.Console.WriteLine($"AddPropertyCheck Name: recorded type {checks["Name"]}");
-        object wrapped = Module1.dhj(&maps->@object);
+        object wrapped = Module1.GetHeldObject(&maps->@object);
         System.Console.WriteLine($"GetPropertyText Name: {Module1.GetPropertyText(wrapped, wrapped.GetType().GetProperty("Name"))}");
 
         System.Console.WriteLine($"IsWrappedObjectDisposed: {Module1.IsWrappedObjectDisposed((BRAVATEC.CLogiV3Base*)logi)}");

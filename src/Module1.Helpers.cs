@@ -1,13 +1,13 @@
 // The helpers that Module1.cs calls: native strings and lists, the GC-handle holders, the method
 // map, native blocks, and the wrapper of the managed API's class LogiV3.
 internal partial class Module1 {
-    internal static unsafe char* gum(CBravatecString* text) {
+    internal static unsafe char* GetText(CBravatecString* text) {
         return text->text;
     }
-    internal static unsafe uint gun(dq* list) {
+    internal static unsafe uint GetCount(CBravatecStringList* list) {
         return list->count;
     }
-    internal static unsafe CBravatecString* guo(dq* list, int index) {
+    internal static unsafe CBravatecString* GetItem(CBravatecStringList* list, int index) {
         return list->items + index;
     }
     /// <summary>
@@ -19,41 +19,41 @@ internal partial class Module1 {
         }
         return (T)handle.Target;
     }
-    internal static unsafe System.Collections.Generic.List<object> dkk(ds* parameters) {
+    internal static unsafe System.Collections.Generic.List<object> GetParameterList(CParameterList* parameters) {
         return HeldObject<System.Collections.Generic.List<object>>(ref parameters->handle);
     }
-    internal static unsafe object dhj(an* holder) {
+    internal static unsafe object GetHeldObject(CObjectHolder* holder) {
         return holder->handle.Target;
     }
-    internal static unsafe void dip(BRAVATEC.CPropertyCheckInfoContainer* container, CBravatecString* propertyName, CBravatecString* propertyTypeName) {
-        HeldObject<System.Collections.Generic.Dictionary<string, string>>(ref container->handle)[new string(gum(propertyName))] = new string(gum(propertyTypeName));
+    internal static unsafe void AddPropertyCheckInfo(BRAVATEC.CPropertyCheckInfoContainer* container, CBravatecString* propertyName, CBravatecString* propertyTypeName) {
+        HeldObject<System.Collections.Generic.Dictionary<string, string>>(ref container->handle)[new string(GetText(propertyName))] = new string(GetText(propertyTypeName));
     }
-    internal static unsafe System.Collections.Generic.List<System.Reflection.MethodInfo> dlq(BRAVATEC.du* methods, ref string name) {
+    internal static unsafe System.Collections.Generic.List<System.Reflection.MethodInfo> GetMethodsByName(BRAVATEC.CMethodDictionary* methods, ref string name) {
         System.Collections.Generic.List<System.Reflection.MethodInfo> found;
         if (HeldObject<System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<System.Reflection.MethodInfo>>>(ref methods->handle).TryGetValue(name, out found)) {
             return found;
         }
         return new System.Collections.Generic.List<System.Reflection.MethodInfo>();
     }
-    internal static unsafe object dlj(BRAVATEC.CMapsW* maps, CBravatecString* name, object[] arguments) {
+    internal static unsafe object InvokeByName(BRAVATEC.CMapsW* maps, CBravatecString* name, object[] arguments) {
         System.Reflection.MethodInfo method = GetMethod(maps->methodMap, name, arguments);
         if ((object)method == null) {
             return null;
         }
-        return method.Invoke(dhj(&maps->@object), arguments);
+        return method.Invoke(GetHeldObject(&maps->@object), arguments);
     }
-    internal static unsafe void dtu(BRAVATEC.CLogiV3Base* logiObject) {
+    internal static unsafe void ThrowIfDisposed(BRAVATEC.CLogiV3Base* logiObject) {
         if (IsWrappedObjectDisposed(logiObject)) {
-            throw new System.ObjectDisposedException(dhj(&logiObject->maps->@object).GetType().Name);
+            throw new System.ObjectDisposedException(GetHeldObject(&logiObject->maps->@object).GetType().Name);
         }
     }
-    internal static unsafe void* guf(ulong count, ulong size) {
+    internal static unsafe void* Allocate(ulong count, ulong size) {
         return System.Runtime.InteropServices.NativeMemory.AllocZeroed((nuint)count, (nuint)size);
     }
     internal static unsafe void delete(void* block, ulong size) {
         System.Runtime.InteropServices.NativeMemory.Free(block);
     }
-    internal static unsafe BRAVATEC.CLogiV3W* grm(BRAVATEC.CLogiV3W* wrapper) {
+    internal static unsafe BRAVATEC.CLogiV3W* ConstructWrapper(BRAVATEC.CLogiV3W* wrapper) {
         *wrapper = default(BRAVATEC.CLogiV3W);
         return wrapper;
     }
@@ -62,8 +62,8 @@ internal partial class Module1 {
     /// name, and holds that map and a new instance of the class in the wrapper.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool grn(BRAVATEC.CLogiV3W* wrapper, CBravatecString* AssemblyFolder) {
-        string path = System.IO.Path.Combine(new string(gum(AssemblyFolder)), "LogiV3.dll");
+    internal static unsafe bool InitializeWrapper(BRAVATEC.CLogiV3W* wrapper, CBravatecString* AssemblyFolder) {
+        string path = System.IO.Path.Combine(new string(GetText(AssemblyFolder)), "LogiV3.dll");
         System.Type type = System.IO.File.Exists(path) ? System.Reflection.Assembly.LoadFrom(path).GetType("LogiV3") : null;
         if (type == (System.Type)null) {
             return ReportClassLoadFailure(wrapper, "LogiV3");
@@ -83,7 +83,7 @@ internal partial class Module1 {
         wrapper->maps.@object.handle = System.Runtime.InteropServices.GCHandle.Alloc(System.Activator.CreateInstance(type));
         return true;
     }
-    internal static unsafe void dmo(BRAVATEC.CLogiV3W* wrapper, uint flags) {
+    internal static unsafe void DestroyWrapper(BRAVATEC.CLogiV3W* wrapper, uint flags) {
         if (wrapper->maps.@object.handle.IsAllocated) {
             wrapper->maps.@object.handle.Free();
         }

@@ -1,12 +1,12 @@
 internal partial class Module1 {
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static c.cr moduleState1;
+    internal static ModuleState moduleState1;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static c.cr moduleState2;
+    internal static ModuleState moduleState2;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static c.cr moduleState3;
+    internal static ModuleState moduleState3;
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static c.cr moduleState4;
+    internal static ModuleState moduleState4;
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static BRAVATEC.CMethodMap methodMap01;
     [System.Runtime.CompilerServices.FixedAddressValueType]
@@ -248,36 +248,36 @@ internal partial class Module1 {
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static BRAVATEC.CPropertyMap propertyMap60;
     internal static unsafe void AddPropertyCheck(BRAVATEC.CCompatibilityChecker* checker, CBravatecString* propertyName, CBravatecString* propertyTypeName) {
-        dip((BRAVATEC.CPropertyCheckInfoContainer*)checker, propertyName, propertyTypeName);
+        AddPropertyCheckInfo((BRAVATEC.CPropertyCheckInfoContainer*)checker, propertyName, propertyTypeName);
     }
     internal static unsafe object[] GetParameterArray(BRAVATEC.CLogiV3Parameters* parameters) {
-        return dkk((ds*)parameters).ToArray();
+        return GetParameterList((CParameterList*)parameters).ToArray();
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, object @object) {
-        dkk((ds*)parameters).Add(@object);
+        GetParameterList((CParameterList*)parameters).Add(@object);
     }
-    internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, dq* guids) {
+    internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, CBravatecStringList* guids) {
         System.Collections.Generic.List<System.Guid> guidList = new System.Collections.Generic.List<System.Guid>();
         // Each entry is parsed with the Guid string constructor, so an entry that is not a valid
         // GUID string throws FormatException and no list is added.
-        for (uint index = 0u; index < gun(guids); index++) {
-            System.Guid guid = new System.Guid(new string(gum(guo(guids, (int)index))));
+        for (uint index = 0u; index < GetCount(guids); index++) {
+            System.Guid guid = new System.Guid(new string(GetText(GetItem(guids, (int)index))));
             guidList.Add(guid);
         }
         // The whole list is added as one argument, so the target method must take a list of Guid
         // in that position rather than separate values.
-        dkk((ds*)parameters).Add((object)guidList);
+        GetParameterList((CParameterList*)parameters).Add((object)guidList);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, System.Predicate<object> predicate) {
-        dkk((ds*)parameters).Add((object)predicate);
+        GetParameterList((CParameterList*)parameters).Add((object)predicate);
     }
     /// <summary>
     /// The native string is copied into a new managed string before it is added, so the argument
     /// does not depend on the native buffer afterwards.
     /// </summary>
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, CBravatecString* @object) {
-        object value = new string(gum(@object));
-        dkk((ds*)parameters).Add(value);
+        object value = new string(GetText(@object));
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     /// <summary>
     /// The bool is marshalled as a single byte, so native callers must pass one byte, not a
@@ -285,22 +285,22 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool @object) {
         object value = @object;
-        dkk((ds*)parameters).Add(value);
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, double @object) {
         object value = @object;
-        dkk((ds*)parameters).Add(value);
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, int @object) {
         object value = @object;
-        dkk((ds*)parameters).Add(value);
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, BRAVATEC.CLogiV3Base* @object) {
         // The managed object is reached by reading the first pointer-sized field of the native
         // object and adding 8 bytes; the same address is used in IsWrappedObjectDisposed, so the
         // layouts must agree.
-        object value = dhj((an*)(*(long*)@object + 8L));
-        dkk((ds*)parameters).Add(value);
+        object value = GetHeldObject((CObjectHolder*)(*(long*)@object + 8L));
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     internal static System.Reflection.MethodInfo[] GetAllMethods(System.Type type) {
         System.Collections.Generic.List<System.Reflection.MethodInfo> methods = new System.Collections.Generic.List<System.Reflection.MethodInfo>();
@@ -353,8 +353,8 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasMethod(BRAVATEC.CMethodMap* methodMap, string name, System.Collections.Generic.List<string> parameters) {
-        // Candidates come from dlq by name; if it returns none, the result is false.
-        foreach (System.Reflection.MethodInfo method in dlq((BRAVATEC.du*)methodMap, ref name)) {
+        // Candidates come from GetMethodsByName by name; if it returns none, the result is false.
+        foreach (System.Reflection.MethodInfo method in GetMethodsByName((BRAVATEC.CMethodDictionary*)methodMap, ref name)) {
             if (ParametersMatch(methodMap, parameters, method.GetParameters())) {
                 return true;
             }
@@ -362,15 +362,15 @@ internal partial class Module1 {
         return false;
     }
     internal static unsafe System.Reflection.MethodInfo GetMethod(BRAVATEC.CMethodMap* methodMap, CBravatecString* name, System.Collections.Generic.List<System.Type> parameters) {
-        string methodName = new string(gum(name));
-        foreach (System.Reflection.MethodInfo method in dlq((BRAVATEC.du*)methodMap, ref methodName)) {
+        string methodName = new string(GetText(name));
+        foreach (System.Reflection.MethodInfo method in GetMethodsByName((BRAVATEC.CMethodDictionary*)methodMap, ref methodName)) {
             if (ParametersMatch(methodMap, parameters, method.GetParameters())) {
                 return method;
             }
         }
         // When no overload fits, null is returned after logging, so callers must check for null
         // before invoking.
-        Log(string.Concat("CMethodMap::Get: No method found with given name: ", new string(gum(name))));
+        Log(string.Concat("CMethodMap::Get: No method found with given name: ", new string(GetText(name))));
         return null;
     }
     /// <summary>
@@ -388,13 +388,13 @@ internal partial class Module1 {
     }
     internal static unsafe object InvokeMethod(BRAVATEC.CMapsW* maps, CBravatecString* methodName) {
         // A fresh empty array is passed, so only overloads with no parameters match.
-        return dlj(maps, methodName, new object[0]);
+        return InvokeByName(maps, methodName, new object[0]);
     }
     internal static unsafe int InvokeIntMethod(BRAVATEC.CMapsW* maps, CBravatecString* methodName) {
         object[] arguments = new object[0];
         // Convert.ToInt32 returns 0 for a null result and throws on values outside the Int32 range
         // or types it cannot convert.
-        return System.Convert.ToInt32(dlj(maps, methodName, arguments));
+        return System.Convert.ToInt32(InvokeByName(maps, methodName, arguments));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDisposed(object obj) {
@@ -424,17 +424,17 @@ internal partial class Module1 {
         BRAVATEC.CLogiV3W* wrapper;
         BRAVATEC.CLogiV3W* previous = (BRAVATEC.CLogiV3W*)(*(long*)logi);
         if (previous != null) {
-            dmo(previous, 1u);
+            DestroyWrapper(previous, 1u);
             *(long*)logi = 0L;
         }
         // One block of 24 bytes is allocated here, and the matching delete below uses the same
         // size, so the two must change together.
-        BRAVATEC.CLogiV3W* memory = (BRAVATEC.CLogiV3W*)guf(1ul, 24ul);
+        BRAVATEC.CLogiV3W* memory = (BRAVATEC.CLogiV3W*)Allocate(1ul, 24ul);
         bool constructed = false;
-        // If grm throws, constructed stays false and the raw block is freed in the finally block;
+        // If ConstructWrapper throws, constructed stays false and the raw block is freed in the finally block;
         // after a successful construction the block belongs to the wrapper and is not freed here.
         try {
-            wrapper = memory != null ? grm(memory) : null;
+            wrapper = memory != null ? ConstructWrapper(memory) : null;
             constructed = true;
         } finally {
             if (!constructed) {
@@ -442,7 +442,7 @@ internal partial class Module1 {
             }
         }
         *(long*)logi = (long)wrapper;
-        return grn(wrapper, AssemblyFolder);
+        return InitializeWrapper(wrapper, AssemblyFolder);
     }
     internal static unsafe BRAVATEC.ProjectType GetProjectType(BRAVATEC.CProjectCenterInfo* info) {
         return BRAVATEC.ProjectType.None;
@@ -452,13 +452,13 @@ internal partial class Module1 {
         // The getter is found by the name the compiler gives a property accessor, so any public
         // IsDisposed property on the wrapped object's runtime type matches, whatever type declares
         // it.
-        System.Reflection.MethodInfo getter = dhj((an*)(*(long*)logiObject + 8L)).GetType().GetMethod("get_IsDisposed");
+        System.Reflection.MethodInfo getter = GetHeldObject((CObjectHolder*)(*(long*)logiObject + 8L)).GetType().GetMethod("get_IsDisposed");
         // Objects with no IsDisposed property are reported as not disposed rather than failing.
         if ((object)getter == null) {
             return false;
         }
         object[] arguments = new System.Collections.Generic.List<object>().ToArray();
-        object target = dhj((an*)(*(long*)logiObject + 8L));
+        object target = GetHeldObject((CObjectHolder*)(*(long*)logiObject + 8L));
         object result = getter.Invoke(target, arguments);
         // A null result from the getter counts as not disposed, because Convert.ToBoolean would
         // turn null into false anyway; the explicit check keeps that rule visible.
@@ -468,13 +468,13 @@ internal partial class Module1 {
         return System.Convert.ToBoolean(result);
     }
     internal static unsafe void CallMethod(BRAVATEC.CLogiV3Base* logiObject, CBravatecString* methodName, BRAVATEC.CLogiV3Parameters* parameters) {
-        // dtu is called on the object before the arguments are collected, so whatever it does to
-        // logiObject happens before the parameters are read.
-        dtu(logiObject);
+        // ThrowIfDisposed is called on the object before the arguments are collected, so a disposed
+        // object is refused before the parameters are read.
+        ThrowIfDisposed(logiObject);
         object[] arguments = GetParameterArray(parameters);
         // The first pointer-sized field of the native object is read as the method and property
-        // map container, and the call goes through dlj by name with the collected arguments.
-        dlj((BRAVATEC.CMapsW*)(*(long*)logiObject), methodName, arguments);
+        // map container, and the call goes through InvokeByName with the collected arguments.
+        InvokeByName((BRAVATEC.CMapsW*)(*(long*)logiObject), methodName, arguments);
     }
     internal static unsafe void SetElementTypeName(BRAVATEC.CElementType* elementType, CBravatecString* elementTypeName) {
         Log("CElementType::Name not implemented yet");

@@ -1,34 +1,32 @@
 // The native blocks that callers hand to Module1, laid out as the 64-bit native code lays them out.
 // Managed objects are held by GC handle; a zeroed holder holds nothing yet.
-namespace c {
-    internal struct cr {
-    }
+internal struct ModuleState {
 }
 
 internal unsafe struct CBravatecString {
     internal char* text;
 }
 
-internal unsafe struct dq {
+internal unsafe struct CBravatecStringList {
     internal CBravatecString* items;
     internal uint count;
 }
 
-internal struct ds {
+internal struct CParameterList {
     internal System.Runtime.InteropServices.GCHandle handle;
 }
 
-internal struct an {
+internal struct CObjectHolder {
     internal System.Runtime.InteropServices.GCHandle handle;
 }
 
 namespace BRAVATEC {
-    internal struct du {
+    internal struct CMethodDictionary {
         internal System.Runtime.InteropServices.GCHandle handle;
     }
 
     internal struct CMethodMap {
-        internal du methods;
+        internal CMethodDictionary methods;
     }
 
     internal struct CPropertyMap {
@@ -43,12 +41,12 @@ namespace BRAVATEC {
     }
 
     internal struct CLogiV3Parameters {
-        internal ds parameters;
+        internal CParameterList parameters;
     }
 
     internal unsafe struct CMapsW {
         internal CMethodMap* methodMap;
-        internal an @object;
+        internal CObjectHolder @object;
     }
 
     internal unsafe struct CLogiV3Base {

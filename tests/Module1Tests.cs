@@ -29,7 +29,7 @@ public unsafe class Module1Tests {
     }
 
     private static object Wrapped(BRAVATEC.CLogiV3* logi) {
-        return Module1.dhj(&logi->wrapper->maps.@object);
+        return Module1.GetHeldObject(&logi->wrapper->maps.@object);
     }
 
     [Fact]
@@ -48,7 +48,7 @@ public unsafe class Module1Tests {
     public void CallMethod_PassesEachKindOfParameterAndRefusesADisposedObject() {
         BRAVATEC.CLogiV3* logi = Load();
         System.Guid id = System.Guid.NewGuid();
-        dq* guids = Block<dq>();
+        CBravatecStringList* guids = Block<CBravatecStringList>();
         guids->items = Text(id.ToString());
         guids->count = 1u;
         Call(logi, "Add", p => Module1.AddParameter(p, Text("a")));
