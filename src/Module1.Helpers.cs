@@ -37,7 +37,7 @@ internal partial class Module1 {
     }
     internal static unsafe object InvokeByName(BRAVATEC.CMapsW* maps, CBravatecString* name, object[] arguments) {
         System.Reflection.MethodInfo method = GetMethod(maps->methodMap, name, arguments);
-        if ((object)method == null) {
+        if (method == null) {
             return null;
         }
         return method.Invoke(GetHeldObject(&maps->@object), arguments);
@@ -65,7 +65,7 @@ internal partial class Module1 {
     internal static unsafe bool InitializeWrapper(BRAVATEC.CLogiV3W* wrapper, CBravatecString* AssemblyFolder) {
         string path = System.IO.Path.Combine(new string(GetText(AssemblyFolder)), "LogiV3.dll");
         System.Type type = System.IO.File.Exists(path) ? System.Reflection.Assembly.LoadFrom(path).GetType("LogiV3") : null;
-        if (type == (System.Type)null) {
+        if (type == null) {
             return ReportClassLoadFailure(wrapper, "LogiV3");
         }
         fixed (BRAVATEC.CMethodMap* methodMap = &methodMap01) {
@@ -88,7 +88,7 @@ internal partial class Module1 {
             wrapper->maps.@object.handle.Free();
         }
         if ((flags & 1u) != 0u) {
-            delete((void*)wrapper, 24ul);
+            delete(wrapper, 24ul);
         }
     }
     internal static unsafe void _CxxThrowException(void* exceptionObject, void* throwInfo) {

@@ -261,50 +261,44 @@ internal partial class Module1 {
         // Each entry is parsed with the Guid string constructor, so an entry that is not a valid
         // GUID string throws FormatException and no list is added.
         for (uint index = 0u; index < GetCount(guids); index++) {
-            System.Guid guid = new System.Guid(new string(GetText(GetItem(guids, (int)index))));
-            guidList.Add(guid);
+            guidList.Add(new System.Guid(new string(GetText(GetItem(guids, (int)index)))));
         }
         // The whole list is added as one argument, so the target method must take a list of Guid
         // in that position rather than separate values.
-        GetParameterList((CParameterList*)parameters).Add((object)guidList);
+        GetParameterList((CParameterList*)parameters).Add(guidList);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, System.Predicate<object> predicate) {
-        GetParameterList((CParameterList*)parameters).Add((object)predicate);
+        GetParameterList((CParameterList*)parameters).Add(predicate);
     }
     /// <summary>
     /// The native string is copied into a new managed string before it is added, so the argument
     /// does not depend on the native buffer afterwards.
     /// </summary>
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, CBravatecString* @object) {
-        object value = new string(GetText(@object));
-        GetParameterList((CParameterList*)parameters).Add(value);
+        GetParameterList((CParameterList*)parameters).Add(new string(GetText(@object)));
     }
     /// <summary>
     /// The bool is marshalled as a single byte, so native callers must pass one byte, not a
     /// four-byte BOOL.
     /// </summary>
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool @object) {
-        object value = @object;
-        GetParameterList((CParameterList*)parameters).Add(value);
+        GetParameterList((CParameterList*)parameters).Add(@object);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, double @object) {
-        object value = @object;
-        GetParameterList((CParameterList*)parameters).Add(value);
+        GetParameterList((CParameterList*)parameters).Add(@object);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, int @object) {
-        object value = @object;
-        GetParameterList((CParameterList*)parameters).Add(value);
+        GetParameterList((CParameterList*)parameters).Add(@object);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, BRAVATEC.CLogiV3Base* @object) {
         // The managed object is reached by reading the first pointer-sized field of the native
         // object and adding 8 bytes; the same address is used in IsWrappedObjectDisposed, so the
         // layouts must agree.
-        object value = GetHeldObject((CObjectHolder*)(*(long*)@object + 8L));
-        GetParameterList((CParameterList*)parameters).Add(value);
+        GetParameterList((CParameterList*)parameters).Add(GetHeldObject((CObjectHolder*)(*(long*)@object + 8L)));
     }
     internal static System.Reflection.MethodInfo[] GetAllMethods(System.Type type) {
         System.Collections.Generic.List<System.Reflection.MethodInfo> methods = new System.Collections.Generic.List<System.Reflection.MethodInfo>();
-        if (type != (System.Type)null) {
+        if (type != null) {
             methods.AddRange(type.GetMethods());
             // Interface methods inherited from base interfaces are not part of GetMethods on an
             // interface type, so they are added here; for a class type the public methods already
@@ -370,7 +364,7 @@ internal partial class Module1 {
         }
         // When no overload fits, null is returned after logging, so callers must check for null
         // before invoking.
-        Log(string.Concat("CMethodMap::Get: No method found with given name: ", new string(GetText(name))));
+        Log("CMethodMap::Get: No method found with given name: " + methodName);
         return null;
     }
     /// <summary>
@@ -391,23 +385,21 @@ internal partial class Module1 {
         return InvokeByName(maps, methodName, new object[0]);
     }
     internal static unsafe int InvokeIntMethod(BRAVATEC.CMapsW* maps, CBravatecString* methodName) {
-        object[] arguments = new object[0];
         // Convert.ToInt32 returns 0 for a null result and throws on values outside the Int32 range
         // or types it cannot convert.
-        return System.Convert.ToInt32(InvokeByName(maps, methodName, arguments));
+        return System.Convert.ToInt32(InvokeByName(maps, methodName, new object[0]));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsDisposed(object obj) {
         System.IDisposable disposable = obj as System.IDisposable;
         if (disposable != null) {
             System.Reflection.MethodInfo getter = disposable.GetType().GetMethod("get_IsDisposed");
-            if ((object)getter == null) {
+            if (getter == null) {
                 return false;
             }
-            object[] arguments = new System.Collections.Generic.List<object>().ToArray();
             // A non-boolean result goes through Convert.ToBoolean, so a numeric 0 reads as false
             // and any other number as true.
-            return System.Convert.ToBoolean(getter.Invoke((object)disposable, arguments));
+            return System.Convert.ToBoolean(getter.Invoke(disposable, new object[0]));
         }
         return false;
     }
@@ -438,7 +430,7 @@ internal partial class Module1 {
             constructed = true;
         } finally {
             if (!constructed) {
-                delete((void*)memory, 24ul);
+                delete(memory, 24ul);
             }
         }
         *(long*)logi = (long)wrapper;
@@ -454,12 +446,10 @@ internal partial class Module1 {
         // it.
         System.Reflection.MethodInfo getter = GetHeldObject((CObjectHolder*)(*(long*)logiObject + 8L)).GetType().GetMethod("get_IsDisposed");
         // Objects with no IsDisposed property are reported as not disposed rather than failing.
-        if ((object)getter == null) {
+        if (getter == null) {
             return false;
         }
-        object[] arguments = new System.Collections.Generic.List<object>().ToArray();
-        object target = GetHeldObject((CObjectHolder*)(*(long*)logiObject + 8L));
-        object result = getter.Invoke(target, arguments);
+        object result = getter.Invoke(GetHeldObject((CObjectHolder*)(*(long*)logiObject + 8L)), new object[0]);
         // A null result from the getter counts as not disposed, because Convert.ToBoolean would
         // turn null into false anyway; the explicit check keeps that rule visible.
         if (result == null) {
@@ -489,15 +479,12 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool ToBoolean(System.ValueType from) {
         // The unboxing cast throws InvalidCastException unless the boxed value is exactly a bool.
-        bool value = (bool)(object)from;
-        return value;
+        return (bool)from;
     }
     internal static string GetPropertyText(object obj, System.Reflection.PropertyInfo prop) {
-        object value;
-        object[] index = new object[0];
         // An empty index array reads a non-indexed property; an indexed property throws
         // TargetParameterCountException.
-        value = prop.GetValue(obj, index);
+        object value = prop.GetValue(obj, new object[0]);
         // A null property value becomes an empty string, so callers cannot tell null from an empty
         // value.
         if (value == null) {
