@@ -347,7 +347,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasMethod(BRAVATEC.CMethodMap* methodMap, string name, System.Collections.Generic.List<string> parameters) {
-        // Candidates come from GetMethodsByName by name; if it returns none, the result is false.
+        // Candidates come from GetMethodsByName; if it returns none, the result is false.
         foreach (System.Reflection.MethodInfo method in GetMethodsByName((BRAVATEC.CMethodDictionary*)methodMap, ref name)) {
             if (ParametersMatch(methodMap, parameters, method.GetParameters())) {
                 return true;
