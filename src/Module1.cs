@@ -275,26 +275,31 @@ internal partial class Module1 {
     /// does not depend on the native buffer afterwards.
     /// </summary>
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, CBravatecString* @object) {
-        GetParameterList((CParameterList*)parameters).Add(new string(GetText(@object)));
+        object value = new string(GetText(@object));
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     /// <summary>
     /// The bool is marshalled as a single byte, so native callers must pass one byte, not a
     /// four-byte BOOL.
     /// </summary>
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool @object) {
-        GetParameterList((CParameterList*)parameters).Add(@object);
+        object value = @object;
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, double @object) {
-        GetParameterList((CParameterList*)parameters).Add(@object);
+        object value = @object;
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, int @object) {
-        GetParameterList((CParameterList*)parameters).Add(@object);
+        object value = @object;
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     internal static unsafe void AddParameter(BRAVATEC.CLogiV3Parameters* parameters, BRAVATEC.CLogiV3Base* @object) {
         // The managed object is reached by reading the first pointer-sized field of the native
         // object and adding 8 bytes; the same address is used in IsWrappedObjectDisposed, so the
         // layouts must agree.
-        GetParameterList((CParameterList*)parameters).Add(GetHeldObject((CObjectHolder*)(*(long*)@object + 8L)));
+        object value = GetHeldObject((CObjectHolder*)(*(long*)@object + 8L));
+        GetParameterList((CParameterList*)parameters).Add(value);
     }
     internal static System.Reflection.MethodInfo[] GetAllMethods(System.Type type) {
         System.Collections.Generic.List<System.Reflection.MethodInfo> methods = new System.Collections.Generic.List<System.Reflection.MethodInfo>();
@@ -482,9 +487,11 @@ internal partial class Module1 {
         return (bool)from;
     }
     internal static string GetPropertyText(object obj, System.Reflection.PropertyInfo prop) {
+        object value;
+        object[] index = new object[0];
         // An empty index array reads a non-indexed property; an indexed property throws
         // TargetParameterCountException.
-        object value = prop.GetValue(obj, new object[0]);
+        value = prop.GetValue(obj, index);
         // A null property value becomes an empty string, so callers cannot tell null from an empty
         // value.
         if (value == null) {
